@@ -4,6 +4,7 @@ public partial class CameraController : MonoBehaviour
 {
 
     public GameObject Ball;                                                             //Takip edeceğimiz oyun nesnesi
+    private Vector3 offset;
     
     // Start is called before the first frame update
     

@@ -7,6 +7,7 @@ public partial class isikarama : MonoBehaviour
     int rotationx;
     int rotationy;
     float sayac;
+    Vector3 player;
     public float minx;
     public float minz;
     public float minxinput;

@@ -559,7 +559,7 @@ public class menufonksiyonlar : MonoBehaviour
             else if (PlayerPrefs.GetInt("dil") == 1)
             {
 
-                pricetext.GetComponent<TextMeshProUGUI>().SetText("PRICE:0");
+                pricetext.GetComponent<TextMeshProUGUI>().SetText("FİYAT:0");
                 speedtext.GetComponent<TextMeshProUGUI>().SetText("Hız:170");
                 powertext.GetComponent<TextMeshProUGUI>().SetText("Güç:%60");
                 torktext.GetComponent<TextMeshProUGUI>().SetText("Tork:2500");
@@ -580,7 +580,7 @@ public class menufonksiyonlar : MonoBehaviour
                 pricetext.GetComponent<TextMeshProUGUI>().SetText("PRECIO:0");
                 speedtext.GetComponent<TextMeshProUGUI>().SetText("Velocidad:170");
                 powertext.GetComponent<TextMeshProUGUI>().SetText("Poder:%60");
-                torktext.GetComponent<TextMeshProUGUI>().SetText("Torque:2600");
+                torktext.GetComponent<TextMeshProUGUI>().SetText("Torque:2500");
                 shootpowertext.GetComponent<TextMeshProUGUI>().SetText("Poder Disparo:%60");
             }
 
