@@ -226,7 +226,9 @@ public static partial class Sahneler
             Alan(h, "insaninis" + ek + "cam", Nesne("insaninis" + ek + "cam", donusler, p.x, 5, p.z - 15).transform);
             Alan(h, "insangidis" + ek, Nesne("insangidis" + ek, donusler, p.x + 10, 0, p.z + 10).transform);
             GameObject filo = Nesne("kurtarma" + (k + 1) + "senaryo", null, p.x, p.y, p.z);
-            Tetik("filo" + (k + 1), filo, 30).transform.localPosition = new Vector3(0, 0, 60);
+            GameObject filoTetik = Tetik("filo" + (k + 1), filo, 30);
+            filoTetik.transform.localPosition = new Vector3(0, 0, 60);
+            filoTetik.AddComponent<araculastidonus>();
             filo.SetActive(false);
             Alan(h, "kurtarma" + (k + 1) + "senaryo", filo);
         }
