@@ -1,6 +1,7 @@
 using TMPro;
 using UnityEngine;
 using UnityEngine.Events;
+using UnityEngine.Purchasing;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
@@ -54,6 +55,17 @@ public static partial class Sahneler
         {
             b.onClick.AddListener(tik);
         }
+        return g;
+    }
+
+    /// <summary>A store pack's buy button: the billing service's purchase button beside it.</summary>
+    static GameObject Paket(int no, GameObject ust, UnityAction alindi, UnityAction alinamadi)
+    {
+        GameObject g = Nesne("buy" + no, ust);
+        IAPButton satis = g.AddComponent<IAPButton>();
+        satis.productId = "paket" + no;
+        satis.onPurchaseComplete.AddListener(alindi);
+        satis.onPurchaseFailed.AddListener(alinamadi);
         return g;
     }
 
@@ -123,11 +135,12 @@ public static partial class Sahneler
         m.garaj3text = Yazi("garaj3text", m.selectbutton);
 
         m.store = Nesne("store");
-        m.buy1text = Yazi("buy1text", m.store);
-        m.buy2text = Yazi("buy2text", m.store);
-        m.buy3text = Yazi("buy3text", m.store);
-        m.buy4text = Yazi("buy4text", m.store);
-        m.buy5text = Yazi("buy5text", m.store);
+        satinalim s = menu.GetComponent<satinalim>();
+        m.buy1text = Yazi("buy1text", Paket(1, m.store, s.basarilipaket1, s.basarisiz));
+        m.buy2text = Yazi("buy2text", Paket(2, m.store, s.basarilipaket2, s.basarisiz));
+        m.buy3text = Yazi("buy3text", Paket(3, m.store, s.basarilipaket3, s.basarisiz));
+        m.buy4text = Yazi("buy4text", Paket(4, m.store, s.basarilipaket4, s.basarisiz));
+        m.buy5text = Yazi("buy5text", Paket(5, m.store, s.basarilipaket5, s.basarisiz));
 
         m.backmenu = Buton("backmenu", null);
         m.backmenutext = Yazi("backmenutext", m.backmenu);

@@ -40,6 +40,8 @@ namespace UnityEngine
             Time.timeScale = 1;
             Random.InitState(seed);
             SceneManager.Sifirla();
+            Monetization.Monetization.Sifirla();
+            Purchasing.IAPButton.paid = false;
         }
 
         /// <summary>Runs frames at 60 a second for the given seconds.</summary>

@@ -103,6 +103,7 @@ namespace UnityEngine
             c.gameObject = this;
             c.name = name;
             components.Add(c);
+            c.Eklendi();
         }
 
         public T GetComponent<T>()
@@ -165,6 +166,11 @@ namespace UnityEngine
         public T GetComponent<T>() => gameObject.GetComponent<T>();
 
         internal virtual Component Kopya() => (Component)MemberwiseClone();
+
+        /// <summary>What a stand-in component wires up when it is added to its object.</summary>
+        internal virtual void Eklendi()
+        {
+        }
 
         /// <summary>What the engine does for this component each frame after Update.</summary>
         internal virtual void Simulate(float deltaTime)

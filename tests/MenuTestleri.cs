@@ -1,6 +1,7 @@
 using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.Monetization;
+using UnityEngine.Purchasing;
 using UnityEngine.UI;
 using Xunit;
 
@@ -148,7 +149,7 @@ public class MenuTestleri : OyunTesti
     }
 
     [Fact]
-    public void Magaza_sayfasi_ve_satin_alma_geri_donusleri()
+    public void Magaza_sayfasi_ve_satin_alma_dugmeleri()
     {
         Ac();
         Komut("click storebutton");
@@ -156,18 +157,22 @@ public class MenuTestleri : OyunTesti
         Assert.False(Gorunur("reklam") || Gorunur("anamenu"));
         Komut("click backmenu");
         Komut("click shopping");
-        Assert.True(Gorunur("store"));
-        satinalim magaza = Bul("menu").GetComponent<satinalim>();
-        magaza.basarilipaket1();
-        magaza.basarilipaket2();
-        magaza.basarilipaket3();
-        magaza.basarilipaket4();
-        magaza.basarilipaket5();
-        Assert.Equal(420000, PlayerPrefs.GetInt("money"));
-        Assert.Equal("420000", Yazi("moneyobject"));
-        magaza.basarisiz();
-        Assert.Equal(420000, PlayerPrefs.GetInt("money"));
+        Assert.True(Gorunur("store") && Gorunur("buy2text"));
+        string kayitli = PlayerPrefs.Ozet();
+        Komut("click buy2");
         Assert.Contains("Satın alma hatası", log.ToString());
+        Assert.Equal(kayitli, PlayerPrefs.Ozet());
+        Assert.Equal("0", Yazi("moneyobject"));
+        IAPButton.paid = true;
+        int[] paketler = { 10000, 20000, 80000, 100000, 210000 };
+        int toplam = 0;
+        for (int i = 0; i < 5; i++)
+        {
+            Komut("click buy" + (i + 1));
+            toplam += paketler[i];
+            Assert.Equal(toplam, PlayerPrefs.GetInt("money"));
+            Assert.Equal("" + toplam, Yazi("moneyobject"));
+        }
     }
 
     [Fact]

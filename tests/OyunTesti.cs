@@ -3,7 +3,6 @@ using System.IO;
 using GoogleMobileAds.Api;
 using TMPro;
 using UnityEngine;
-using UnityEngine.Monetization;
 using UnityEngine.SceneManagement;
 using Xunit;
 
@@ -23,7 +22,6 @@ public abstract class OyunTesti
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         Debug.output = log;
         PlayerPrefs.DeleteAll();
-        Monetization.Sifirla();
         MobileAds.requests.Clear();
         AudioListener.pause = false;
         QualitySettings.SetQualityLevel(0);
