@@ -32,7 +32,8 @@ namespace UnityEngine
         static readonly Dictionary<(Type, string), MethodInfo> mesajlar = new Dictionary<(Type, string), MethodInfo>();
         static int kare;
 
-        /// <summary>Empties the world: no objects, time 0 at scale 1, Random seeded.</summary>
+        /// <summary>Empties the world: no objects, time 0 at scale 1, Random seeded, the ads result
+        /// and the billing answer back to their defaults.</summary>
         public static void Reset(int seed)
         {
             Temizle();
