@@ -57,7 +57,7 @@ public class denemeatisiscript : MonoBehaviour
                 PlayerPrefs.SetInt("tutorial",1);
             }
         }
-           if(vurussayisi==0){
+           if(vurussayisi==0&&player!=null){
         transform.position=player.transform.position;
         transform.rotation=player.transform.rotation;
         transform.Translate(Vector3.forward *11);

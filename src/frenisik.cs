@@ -46,6 +46,11 @@ public class frenisik : MonoBehaviour
         }
         }
 
+        // Until the lookups have found the controls and the brake light, there is nothing to switch.
+        if (kontrol == null || handbrakekontrol == null || frenlambasi == null)
+        {
+            return;
+        }
         // The brake light is on while either button is held.
         if (kontrol.pressing ||handbrakekontrol.pressing)
         {

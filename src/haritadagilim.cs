@@ -338,14 +338,13 @@ public class haritadagilim : MonoBehaviour
     }
     /// <summary>
     /// Clears the completed-region history once enough rescues are recorded, so regions become
-    /// eligible again. It counts the keys tekrareden0 up to tekrareden(n-1), where n is the stored
-    /// tekraretmesayi. When 15 or more are 1, it zeroes the counter and all 30 flags. For example,
-    /// after 15 successes that set tekrareden0 through tekrareden14, the next round starts with
-    /// every region available.
+    /// eligible again. It counts the regions whose tekrareden flag is 1, among all 30. When 15 or
+    /// more are, it zeroes the counter and all 30 flags. For example, after 15 successes on any 15
+    /// regions, the next round starts with every region available.
     /// </summary>
     void senaryoTekrarKontrol(){
         int deger=0;
-        for(int a=0;a<PlayerPrefs.GetInt("tekraretmesayi");a++){
+        for(int a=0;a<30;a++){
             if(PlayerPrefs.GetInt("tekrareden"+a)==1){
                 deger++;
             }
@@ -1724,15 +1723,13 @@ public class haritadagilim : MonoBehaviour
 
     }
     /// <summary>
-    /// The first press in a scene adds 11 s to kamerasure, which ends any cutscene timed by it. For
-    /// example, 1 s into the intro it jumps to 12, past the 5 s end. Pressed during the success
-    /// walk, 2 s becomes 13, which is past both the result-screen and reload thresholds. skipsayisi
-    /// is only reset when the scene loads, so every later press sets uyarizaman to 8, one second
-    /// before the arrival cutscene ends.
+    /// The first press during the intro (kamerasurekontrol 1) adds 11 s to kamerasure, which ends
+    /// it: 1 s in, it jumps to 12, past the 5 s end. Any other press, as in the arrival cutscene,
+    /// sets uyarizaman to 8, one second before that cutscene ends.
     /// </summary>
     public void skip()
     {
-        if(skipsayisi==0){
+        if(skipsayisi==0&&kamerasurekontrol==1){
              kamerasure = kamerasure +11;
              skipsayisi++;
         }
@@ -1813,9 +1810,9 @@ public class haritadagilim : MonoBehaviour
     {
         AsyncOperation operation=SceneManager.LoadSceneAsync(level_index);
         while(!operation.isDone){
-            // LoadSceneAsync reports at most 0.9 until activation, so dividing by 0.9 and flooring
-            // gives 0 while loading and 1 when ready. The value is only logged.
-            var progress=Mathf.Floor(operation.progress/0.9f);
+            // LoadSceneAsync reports at most 0.9 until activation, so dividing by 0.9 and clamping
+            // gives 0..1 while loading and 1 when ready. The value is only logged.
+            var progress=Mathf.Clamp01(operation.progress/0.9f);
             Debug.Log(progress);
             yield return null;
         }

@@ -938,9 +938,8 @@ public class menufonksiyonlar : MonoBehaviour
         while (!operation.isDone)
         {
             // AsyncOperation.progress stops at 0.9 until the loaded scene is activated, so
-            // dividing by 0.9 maps loading onto 0..1. Floored, this value stays 0 during loading
-            // and reaches 1 only at 0.9; for 0.45 it is 0.
-            float progress = Mathf.Floor(operation.progress / .9f);
+            // dividing by 0.9 maps loading onto 0..1; for 0.45 it is 0.5.
+            float progress = Mathf.Clamp01(operation.progress / .9f);
             // The same scale times 100 and floored gives a whole percentage: 0.45 becomes 50, 0.9
             // becomes 100 and 0.899 becomes 99. This English text stays on screen when "dil" holds
             // a value outside 0..3, because none of the branches below overwrite it then.

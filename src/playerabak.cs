@@ -12,7 +12,7 @@ public class playerabak : MonoBehaviour
   void Start()
   {
     player=GameObject.FindWithTag("bolgeisik").transform;
-    player2=GameObject.FindWithTag("bolgeisik").transform;
+    player2=GameObject.FindWithTag("donusspawn").transform;
     scriptt=GameObject.Find("obje").GetComponent<haritadagilim>();
     okmesh=GameObject.Find("okmesh");
    

@@ -89,7 +89,8 @@ public class zombieatak : MonoBehaviour {
 		
 	}private void Update()
 	{
-		if(script1.oyun!=0)
+		// script and script1 are found 0.1 s after Start; until then there is nothing to run.
+		if(script1!=null&&script!=null&&script1.oyun!=0)
 		{
 		if(script.carp==0)
 		{
@@ -127,11 +128,12 @@ float angle = Vector3.Angle(direction, transform.forward);
 					if(vurulmasayac>=0.3f)
 					{
 						vurulma=0;
+						vurulmasayac=0;
 					}
 				}
 				// The destination is the region point chosen by arachedefdegis, not the car's own
 				// position.
-				if(Vector3.Distance(player.position,transform.position) > 3.5f&&vurulma==0)
+				if(Vector3.Distance(player.position,transform.position) > 3.5f&&vurulma==0&&navmeshaktif==1)
 			{
 						yapayZeka.destination = aracbolge[arachedefdegis].transform.position;
 						direction = player.position - transform.position;
@@ -167,7 +169,6 @@ float angle = Vector3.Angle(direction, transform.forward);
 				
 				if(vurulma==1)
 				{
-					vurulmasayac+=Time.deltaTime*1f;
 					
 
 					anim.SetBool("isWalking", false);
@@ -246,8 +247,9 @@ float angle = Vector3.Angle(direction, transform.forward);
 				anim.SetBool("isFalling", true);
 				
 				// The agent and collider are turned off so the agent doesn't move the body and it
-				// can't be hit again.
+				// can't be hit again; navmeshaktif 0 stops the destinations.
 				nav.enabled=false;
+				navmeshaktif=0;
 				col.enabled=false;
 		}
 		}else if(script.carp==1)

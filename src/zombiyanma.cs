@@ -20,15 +20,15 @@ public class zombiyanma : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Unity's progress stops at 0.9 until the scene activates. Dividing by 0.9 and flooring gives
-	/// 0 while loading, for example floor(0.45/0.9) = 0, and 1 once progress reaches 0.9.
+	/// Unity's progress stops at 0.9 until the scene activates. Dividing by 0.9 and clamping gives
+	/// 0..1 while loading, for example 0.45/0.9 = 0.5, and 1 once progress reaches 0.9.
 	/// </summary>
 	IEnumerator Load_Progress(int level_index){
 		AsyncOperation operation = SceneManager.LoadSceneAsync(level_index);
 		
 		while (!operation.isDone) {
 			
-			float progress = Mathf.Floor(operation.progress/ 0.9f);
+			float progress = Mathf.Clamp01(operation.progress/ 0.9f);
 			Debug.Log(progress);
 			yield return null;
 		}

@@ -1,5 +1,6 @@
 // Stand-in for Unity's navigation (UnityEngine.AI): an enabled agent moves straight toward its
-// destination at its speed; there is no NavMesh to follow.
+// destination at its speed; there is no NavMesh to follow. Setting the destination of an inactive
+// agent is an error, as in Unity.
 namespace UnityEngine.AI
 {
     public class NavMeshAgent : Behaviour
@@ -13,6 +14,10 @@ namespace UnityEngine.AI
             get => hedefVar ? hedef : transform.position;
             set
             {
+                if (!enabled || !gameObject.activeInHierarchy)
+                {
+                    Debug.LogError("destination set on an inactive NavMeshAgent: " + name);
+                }
                 hedef = value;
                 hedefVar = true;
             }

@@ -226,6 +226,7 @@ namespace UnityEngine
         public static float Floor(float f) => MathF.Floor(f);
         public static float Ceil(float f) => MathF.Ceiling(f);
         public static float Abs(float f) => MathF.Abs(f);
+        public static float Clamp01(float f) => Math.Clamp(f, 0f, 1f);
 
         /// <summary>Halves go to the even number, as in Unity.</summary>
         public static int RoundToInt(float f) => (int)MathF.Round(f);

@@ -401,11 +401,11 @@ public class GorevTestleri : OyunTesti
         PlayerPrefs.SetInt("tekraretmesayi", basari);
         for (int i = 0; i < basari; i++)
         {
-            PlayerPrefs.SetInt("tekrareden" + i, 1);
+            PlayerPrefs.SetInt("tekrareden" + (29 - i), 1);
         }
         Gorev();
-        Assert.Equal(kalan, PlayerPrefs.GetInt("tekrareden0"));
-        Assert.Equal(kalan, PlayerPrefs.GetInt("tekrareden13"));
+        Assert.Equal(kalan, PlayerPrefs.GetInt("tekrareden29"));
+        Assert.Equal(kalan, PlayerPrefs.GetInt("tekrareden16"));
         Assert.Equal(kalan == 0 ? 0 : basari, PlayerPrefs.GetInt("tekraretmesayi"));
     }
 

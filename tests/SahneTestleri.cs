@@ -37,6 +37,8 @@ public class SahneTestleri : OyunTesti
         Assert.Null(Bul("zombieolumsesi(Clone)"));
         Assert.Equal(1, Harita.killcount);
         Assert.InRange(zombi.transform.position.y, 2.2f, 2.3f);
+        Git(zombi.transform.position + new Vector3(0, 0, -40));
+        Assert.DoesNotContain("inactive NavMeshAgent", log.ToString());
     }
 
     [Fact]
@@ -196,6 +198,7 @@ public class SahneTestleri : OyunTesti
     {
         Gorev();
         Bekle(0.3f);
+        Assert.DoesNotContain("frenisik", log.ToString());
         Komut("set Handbrake RCC_UIController pressing true");
         Bekle(1f / 60);
         Assert.True(Gorunur("arkafarlar"));
