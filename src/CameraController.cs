@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class CameraController : MonoBehaviour
+public class CameraController : MonoBehaviour
 {
 
     public GameObject Ball;                                                             //Takip edeceğimiz oyun nesnesi

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class isikarama : MonoBehaviour
+public class isikarama : MonoBehaviour
 {
     int rotationx;
     int rotationy;
