@@ -28,7 +28,7 @@ public class zombieatak : MonoBehaviour {
 	public haritadagilim script1;
 	public carpisma script2;
 	public int atak;
-	Rigidbody a;
+	Rigidbody rb;
 	private carpisma script;
 	private insan script3;
 	public float sayi;
@@ -70,7 +70,7 @@ public class zombieatak : MonoBehaviour {
 		// Turning the agent off and on again re-initialises it at the zombie's current position.
 		nav.enabled=false;
 		nav.enabled=true;
-		a = GetComponent<Rigidbody>();
+		rb = GetComponent<Rigidbody>();
 		col = GetComponent<BoxCollider>();
 		yapayZeka = GetComponent<NavMeshAgent>();
 		ses = GetComponent<AudioSource>();
@@ -226,9 +226,9 @@ float angle = Vector3.Angle(direction, transform.forward);
 		{
 				// olu makes the death sound and the kill count fire only once per zombie.
 				if(olu==0)
-				{GameObject body2 =(GameObject) Instantiate(zombieolumsesi, transform.position, transform.rotation);
-							body2.GetComponent<AudioSource>().enabled = true;
-                Destroy(body2, 2.5f);
+				{GameObject olumsesi = Instantiate(zombieolumsesi, transform.position, transform.rotation);
+							olumsesi.GetComponent<AudioSource>().enabled = true;
+                Destroy(olumsesi, 2.5f);
 				script1.increasesetkill();
 				
 					olu=1;
@@ -255,9 +255,9 @@ float angle = Vector3.Angle(direction, transform.forward);
 		}else if(script.carp==1)
 		{
 			if(olu==0)
-				{GameObject body2 =(GameObject) Instantiate(zombieolumsesi, transform.position, transform.rotation);
-							body2.GetComponent<AudioSource>().enabled = true;
-                Destroy(body2, 2.5f);
+				{GameObject olumsesi = Instantiate(zombieolumsesi, transform.position, transform.rotation);
+							olumsesi.GetComponent<AudioSource>().enabled = true;
+                Destroy(olumsesi, 2.5f);
 				script1.increasesetkill();
 				
 					olu=1;

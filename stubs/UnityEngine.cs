@@ -18,13 +18,13 @@ namespace UnityEngine
         /// <summary>False for null and for a destroyed object, as Unity's bool test.</summary>
         public static implicit operator bool(Object o) => (object)o != null && !o.destroyed;
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            GameObject kopya = ((GameObject)original).Kopyala(null);
+            GameObject kopya = ((GameObject)(Object)original).Kopyala(null);
             kopya.name = original.name + "(Clone)";
             kopya.transform.position = position;
             kopya.transform.rotation = rotation;
-            return kopya;
+            return (T)(Object)kopya;
         }
 
         /// <summary>Removes the object t scaled seconds later, at the end of that frame.</summary>
