@@ -24,7 +24,7 @@ public class zombiebiting : MonoBehaviour {
 	public haritadagilim script1;
 	public carpisma script2;
 	public int atak;
-	Rigidbody a;
+	Rigidbody rb;
 	private carpisma script;
 	public float sayi;
 	public RCC_CarControllerV3 araba;
@@ -50,7 +50,7 @@ public class zombiebiting : MonoBehaviour {
 		aracbolge[11]=GameObject.Find("bolge12").transform;
 		
 		nav = GetComponent<NavMeshAgent>();
-		a = GetComponent<Rigidbody>();
+		rb = GetComponent<Rigidbody>();
 		col = GetComponent<BoxCollider>();
 		yapayZeka = GetComponent<NavMeshAgent>();
 		ses = GetComponent<AudioSource>();
