@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Scene 1, the mission: jobs 9 to 18.</summary>
+/// <summary>Scene 1, the mission: tutorial, region pick, success, failure and the pause menu.</summary>
 public class GorevTestleri : OyunTesti
 {
     static Vector3 Bolge => Harita.bolgespawn[Harita.yakinsec].position;

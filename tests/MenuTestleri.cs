@@ -5,7 +5,7 @@ using UnityEngine.Purchasing;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Scene 0, the main menu: jobs 1 to 9.</summary>
+/// <summary>Scene 0, the main menu: settings, garage, store and ads.</summary>
 public class MenuTestleri : OyunTesti
 {
     [Fact]

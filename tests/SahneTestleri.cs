@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.AI;
 using Xunit;
 
-/// <summary>Scene 1's zombies, victim, lights and props: jobs 19 to 21.</summary>
+/// <summary>Scene 1's zombies, victim, lights and props.</summary>
 public class SahneTestleri : OyunTesti
 {
     static bool Bool(string ad, string deger) => Bul(ad).GetComponent<Animator>().GetBool(deger);
