@@ -20,11 +20,11 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            GameObject kopya = ((GameObject)(Object)original).Kopyala(null);
+            GameObject kopya = (original as GameObject).Kopyala(null);
             kopya.name = original.name + "(Clone)";
             kopya.transform.position = position;
             kopya.transform.rotation = rotation;
-            return (T)(Object)kopya;
+            return kopya as T;
         }
 
         /// <summary>Removes the object t scaled seconds later, at the end of that frame.</summary>
